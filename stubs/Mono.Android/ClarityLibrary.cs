@@ -84,17 +84,23 @@ namespace Java.Interop
         {
             sessionId = Guid.NewGuid ().ToString ();
             session = new ();
-            foreach (var c in new[] { callback, sessionStartedCallback })
-                if (c != null)
-                    JavaVm.CallPeer (c, "invoke", "(Ljava/lang/String;)V", sessionId);
+            TellSessionStarted (callback);
+            TellSessionStarted (sessionStartedCallback);
             return true;
+        }
+
+        // Calls SessionStartedCallback.invoke(String) with the running session's id.
+        static void TellSessionStarted (JavaObject? callback)
+        {
+            if (callback != null)
+                JavaVm.CallPeer (callback, "invoke", "(Ljava/lang/String;)V", sessionId);
         }
 
         static bool SetOnSessionStartedCallback (JavaObject? callback)
         {
             sessionStartedCallback = callback;
-            if (callback != null && config != null)
-                JavaVm.CallPeer (callback, "invoke", "(Ljava/lang/String;)V", sessionId);
+            if (config != null)
+                TellSessionStarted (callback);
             return true;
         }
 
