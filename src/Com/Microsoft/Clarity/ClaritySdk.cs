@@ -370,7 +370,7 @@ namespace Com.Microsoft.Clarity
             // The Register attribute sits on the getter because JNI binds the Java method
             // getCurrentSessionId, not the property.
             [Register("getCurrentSessionId", "()Ljava/lang/String;", "")]
-            get => JNIEnv.GetString((IntPtr)_members.StaticMethods.InvokeObjectMethod("getCurrentSessionId.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);
+            get => JNIEnv.GetString(_members.StaticMethods.InvokeObjectMethod("getCurrentSessionId.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace Com.Microsoft.Clarity
         public static unsafe string? CurrentSessionUrl
         {
             [Register("getCurrentSessionUrl", "()Ljava/lang/String;", "")]
-            get => JNIEnv.GetString((IntPtr)_members.StaticMethods.InvokeObjectMethod("getCurrentSessionUrl.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);
+            get => JNIEnv.GetString(_members.StaticMethods.InvokeObjectMethod("getCurrentSessionUrl.()Ljava/lang/String;", null).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         /// <summary>
