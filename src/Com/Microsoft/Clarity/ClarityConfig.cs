@@ -93,8 +93,8 @@ namespace Com.Microsoft.Clarity
                 __jnienv_args_refs [1] = new global::Java.Interop.JniArgumentValue (native_p1);
                 // The enum values are Java objects, so they are passed as handles; the null checks
                 // only cover the case where one is null.
-                __jnienv_args_refs [2] = new global::Java.Interop.JniArgumentValue ((p2 == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
-                __jnienv_args_refs [3] = new global::Java.Interop.JniArgumentValue ((p3 == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) p3).Handle);
+                __jnienv_args_refs [2] = new global::Java.Interop.JniArgumentValue ((p2 == null) ? global::System.IntPtr.Zero : p2.Handle);
+                __jnienv_args_refs [3] = new global::Java.Interop.JniArgumentValue ((p3 == null) ? global::System.IntPtr.Zero : p3.Handle);
                 // p4 is an optional Kotlin Function2 callback; null passes a Java null.
                 __jnienv_args_refs [4] = new global::Java.Interop.JniArgumentValue ((p4 == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) p4).Handle);
                 global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/String;Ljava/lang/String;Lcom/microsoft/clarity/models/LogLevel;Lcom/microsoft/clarity/models/ApplicationFramework;Lkotlin/jvm/functions/Function2;)V", this.GetType (), __jnienv_args_refs);
@@ -124,7 +124,7 @@ namespace Com.Microsoft.Clarity
                 const string __id = "setApplicationFramework.(Lcom/microsoft/clarity/models/ApplicationFramework;)V";
                 try {
                     global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-                    __args [0] = new global::Java.Interop.JniArgumentValue ((value == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+                    __args [0] = new global::Java.Interop.JniArgumentValue ((value == null) ? global::System.IntPtr.Zero : value.Handle);
                     // The setter writes through to the Java object; nothing is cached on the
                     // managed side, so the getter always re-reads.
                     _members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
@@ -167,7 +167,7 @@ namespace Com.Microsoft.Clarity
                 const string __id = "setLogLevel.(Lcom/microsoft/clarity/models/LogLevel;)V";
                 try {
                     global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [1];
-                    __args [0] = new global::Java.Interop.JniArgumentValue ((value == null) ? global::System.IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+                    __args [0] = new global::Java.Interop.JniArgumentValue ((value == null) ? global::System.IntPtr.Zero : value.Handle);
                     _members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
                 } finally {
                     global::System.GC.KeepAlive (value);
